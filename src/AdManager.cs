@@ -6,13 +6,13 @@ public class AdManager : MonoBehaviour {
 	static bool			BANNER_ACTIVATED=false;
 	
 	/// <summary>
-	/// If an object named "ad_manager" is found, this object destroys itself, which leaves one
+	/// If another object named "ad_manager" is found, this object destroys itself, which leaves one
 	/// manager across scene loads.
 	/// </summary>
 	void Awake(){
 		GameContstants.ADS_ENABLED	= PersistentManager.GetAdEnabled();
 		GameObject go	= GameObject.Find("ad_manager");
-		if(go!=null){
+		if(go!=null && go!=gameObject){
 			Destroy(gameObject);	
 		}
 		

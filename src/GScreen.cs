@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GScreen {
+	
+	public static int width		{ get { return Screen.width; } }
+	public static int height	{ get { return Screen.height; } }
+}
