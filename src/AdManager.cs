@@ -7,12 +7,14 @@ public class AdManager : MonoBehaviour {
 	
 	/// <summary>
 	/// If another object named "ad_manager" is found, this object destroys itself, which leaves one
-	/// manager across scene loads.
+	/// manager across scene loads. Its own name is cleared for the lookup, so only another is found.
 	/// </summary>
 	void Awake(){
 		GameContstants.ADS_ENABLED	= PersistentManager.GetAdEnabled();
+		gameObject.name	= "";
 		GameObject go	= GameObject.Find("ad_manager");
-		if(go!=null && go!=gameObject){
+		gameObject.name	= "ad_manager";
+		if(go!=null){
 			Destroy(gameObject);	
 		}
 		

@@ -8,7 +8,7 @@ public class ChartboostManager : MonoBehaviour {
 	public string appSignature="YOUR_CHARTBOOST_APP_SIGNATURE";
 	
 	/// <summary>
-	/// Handlers are attached to static events on every enable.
+	/// Handlers are attached to static events on every enable, and removed on disable.
 	/// </summary>
 	void OnEnable()
 	{ 
@@ -17,6 +17,14 @@ public class ChartboostManager : MonoBehaviour {
 		ChartBoostAndroidManager.didFinishMoreAppsEvent += didFinishMoreAppsEvent;
 		ChartBoostAndroidManager.didFailToLoadMoreAppsEvent += didFailToLoadMoreAppsEvent;
 		ChartBoostAndroidManager.didFailToLoadInterstitialEvent += didFailToLoadInterstitialEvent;
+	}
+	
+	void OnDisable()
+	{
+		ChartBoostAndroidManager.didFinishInterstitialEvent -= didFinishInterstitialEvent;
+		ChartBoostAndroidManager.didFinishMoreAppsEvent -= didFinishMoreAppsEvent;
+		ChartBoostAndroidManager.didFailToLoadMoreAppsEvent -= didFailToLoadMoreAppsEvent;
+		ChartBoostAndroidManager.didFailToLoadInterstitialEvent -= didFailToLoadInterstitialEvent;
 	}
 	
 	void Start () {

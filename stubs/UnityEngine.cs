@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine: only the members that these scripts and their host call. It also
 // does the host's part: AddComponent runs Awake then OnEnable, Application.RunFrame runs Start once
 // on each component added since the last frame whose object lives, and Application.LoadLevel
-// removes every object not kept by DontDestroyOnLoad.
+// removes every object not kept by DontDestroyOnLoad. GameObject.Find, whose order Unity leaves open,
+// looks from the newest object.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -56,7 +57,7 @@ namespace UnityEngine {
 		}
 
 		public static GameObject Find(string name){
-			return live.Find(go => go.name == name);
+			return live.FindLast(go => go.name == name);
 		}
 
 		public T AddComponent<T>() where T : Component {
