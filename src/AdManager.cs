@@ -25,7 +25,7 @@ public class AdManager : MonoBehaviour {
 		// The flag is static, so the banner is created at most once per run even if Start runs
 		// again.
 		if(GameContstants.ADS_ENABLED && !BANNER_ACTIVATED){
-			GameObject newInstantiatedObject = Instantiate(adMobAndroidBanner,Vector3.zero,Quaternion.identity) as GameObject;
+			Instantiate(adMobAndroidBanner,Vector3.zero,Quaternion.identity);
 			BANNER_ACTIVATED	=true;
 			
 		}
